@@ -13,9 +13,9 @@ namespace InlineGridViewEdit_Take1
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (!IsPostBack)
             {
-                // Rebinding on every request, postbacks included, rebuilds the grid from the fixed
-                // data, so any edited values are discarded.
+                // Bind on the first request only; the grid's view state keeps it across postbacks.
                 CreateTable();
             }
 
