@@ -12,8 +12,8 @@ pass=0 fail=0
 has() { grep -qF -- "$1" <<< "$page"; }
 post() { # sends back the page's hidden fields and text boxes with the button pressed
   local args=() f
-  while read -r f; do args+=(--data-urlencode "$f"); done < <(sed 's/name="\([^"]*\)" id="[^"]*" value="\([^"]*\)"/\1=\2/; s/type="text" value="\([^"]*\)" name="\([^"]*\)"/\2=\1/' \
-    < <(grep -o 'name="__[A-Z]*" id="[^"]*" value="[^"]*"\|type="text" value="[^"]*" name="[^"]*"' <<< "$page"))
+  while read -r f; do args+=(--data-urlencode "$f"); done < <(grep -o 'name="__[A-Z]*" id="[^"]*" value="[^"]*"\|type="text" value="[^"]*" name="[^"]*"' <<< "$page" |
+    sed 's/name="\([^"]*\)" id="[^"]*" value="\([^"]*\)"/\1=\2/; s/type="text" value="\([^"]*\)" name="\([^"]*\)"/\2=\1/')
   page=$(curl -s $url "${args[@]}" --data-urlencode "$1")
 }
 grid() { # every row read-only with Edit, but row $1: its values in text boxes, with Update and Cancel
