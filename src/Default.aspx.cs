@@ -48,9 +48,8 @@ namespace InlineGridViewEdit_Take1
                                             {"Frank","Hale","fHale@mail.example","http://www.680News.com"}
                                            };
 
-            // Data is a 5x4 array, so Length is 20 and 20 / 4 gives 5 rows; the divisor must match
-            // the column count.
-            for (int i = 0; i < Data.Length / 4; i++)
+            // Data is a 5x4 array, so Length divided by the column count gives its 5 rows.
+            for (int i = 0; i < Data.Length / DT.Columns.Count; i++)
             {
                 DR = DT.NewRow();
                 DR["FirstName"] = Data[i, 0];
